@@ -17,6 +17,7 @@ public class BotStatsController : MonoBehaviour
         if (Instance != null)
         {
             Destroy(gameObject);
+            return;
         }
         
         Instance = this;
@@ -35,7 +36,7 @@ public class BotStatsController : MonoBehaviour
     {
         int index = -1;
 
-        mobsDictionary.TryGetValue(type, out index);
+        if (!mobsDictionary.TryGetValue(type, out index)) index = -1;
 
         if (index != -1)
         {
@@ -61,7 +62,7 @@ public class BotStatsController : MonoBehaviour
     {
         int index = -1;
 
-        mobsDictionary.TryGetValue(type, out index);
+        if (!mobsDictionary.TryGetValue(type, out index)) index = -1;
 
         if (index != -1)
         {
@@ -75,7 +76,7 @@ public class BotStatsController : MonoBehaviour
     {
         int index = -1;
 
-        mobsDictionary.TryGetValue(type, out index);
+        if (!mobsDictionary.TryGetValue(type, out index)) index = -1;
 
         if (index != -1)
         {
@@ -98,7 +99,7 @@ public class BotStatsController : MonoBehaviour
     {
         int index = -1;
 
-        mobsDictionary.TryGetValue(type, out index);
+        if (!mobsDictionary.TryGetValue(type, out index)) index = -1;
 
         if (index != -1)
         {
@@ -112,7 +113,7 @@ public class BotStatsController : MonoBehaviour
     {
         int index = -1;
 
-        mobsDictionary.TryGetValue(type, out index);
+        if (!mobsDictionary.TryGetValue(type, out index)) index = -1;
 
         if (index != -1)
         {
@@ -135,7 +136,7 @@ public class BotStatsController : MonoBehaviour
     {
         int index = -1;
 
-        mobsDictionary.TryGetValue(type, out index);
+        if (!mobsDictionary.TryGetValue(type, out index)) index = -1;
 
         if (index != -1)
         {
@@ -149,7 +150,7 @@ public class BotStatsController : MonoBehaviour
     {
         int index = -1;
 
-        mobsDictionary.TryGetValue(type, out index);
+        if (!mobsDictionary.TryGetValue(type, out index)) index = -1;
 
         if (index != -1)
         {
@@ -169,7 +170,7 @@ public class BotStatsController : MonoBehaviour
     {
         int index = -1;
 
-        mobsDictionary.TryGetValue(type, out index);
+        if (!mobsDictionary.TryGetValue(type, out index)) index = -1;
 
         if (index != -1)
         {

@@ -48,12 +48,11 @@ public class Mission : MonoBehaviour {
 				if (Random.value < 0.2f) {
 					currentTask = 1;
 					PlayerPrefs.SetInt("Mission_" + name + "_progress", 1);
-				} else {
-					// Generate appends exactly one task per call, so for an empty list this runs
-					// once.
-					while (currentTask >= tasks.Count) {
-						Generate();
-					}
+				}
+				// Generate appends exactly one task per call, so this runs until the current task
+				// exists.
+				while (currentTask >= tasks.Count) {
+					Generate();
 				}
 			}
 			tasks[currentTask].Activate();
@@ -88,6 +87,7 @@ public class Mission : MonoBehaviour {
 			if (launchNext) {
 				PlayerPrefs.SetInt("Mission_" + name + "_progress", 0);
 				MissionManager.Instance.NextMission();
+				return;
 			} else {
 				Generate();
 			}

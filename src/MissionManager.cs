@@ -104,6 +104,7 @@ public class MissionManager : MonoBehaviour {
         }
         missionName.text = _missionName;
         pauseMissionName.text = _missionName;
+        anountKilledText.text = _progress;
 
         // Stops the previous fade so a new name restarts at full white instead of two fades
         // fighting.

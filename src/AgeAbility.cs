@@ -1,0 +1,4 @@
+public class AgeAbility : Ability {
+	public bool active;
+	public int selected;
+}

@@ -1,0 +1,4 @@
+public class AttackAbility : Ability {
+	public float damage;
+	public float animationDuration;
+}

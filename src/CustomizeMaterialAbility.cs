@@ -1,0 +1,3 @@
+public abstract class CustomizeMaterialAbility : Ability {
+	protected abstract void Set ();
+}

@@ -1,0 +1,5 @@
+public enum MobType {
+	Wolf,
+	Bear,
+	Knight
+}

@@ -1,0 +1,3 @@
+public class MoveAbility : Ability {
+	public float moveSpeed;
+}

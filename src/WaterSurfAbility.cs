@@ -1,0 +1,3 @@
+public class WaterSurfAbility : Ability {
+	public float speedMultiplier;
+}
