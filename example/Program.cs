@@ -59,10 +59,10 @@ public static class Program {
 		ShowMission("Age 0 selected");
 		Mission.Progress(TaskType.Eat, 1);
 		ShowMission("Eaten: next mission launched");
-		manager.Restart();
-		ShowMission("Restart clicked");
 		manager.Reset();
 		ShowMission("Reset clicked");
+		manager.Restart();
+		ShowMission("Restart clicked");
 
 		Debug.Log($"Edit screen padding left {size.editScreen.padding.left}");
 
