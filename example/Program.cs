@@ -12,7 +12,7 @@ public static class Program {
 		Collider ground = Scene.Surface("Ground");
 		Collider water = Scene.Surface("Water");
 		OnEnableHA guard = Scene.Guard();
-		Mission[] missions = Scene.Missions();
+		Scene.Missions();
 		SizeScreen size = Scene.Size();
 		var buttons = Scene.Add<ScriptForFlurry>("Buttons");
 		Scene.Play();
