@@ -46,9 +46,7 @@ public class BotStatsController : MonoBehaviour
             {
                 return parameters[index].minHealth;
             }
-            float health = Random.Range(parameters[index].minHealth, parameters[index].maxHealth);
-
-            return health;
+            return Random.Range(parameters[index].minHealth, parameters[index].maxHealth);
         }
 
         return 0f;   
@@ -84,9 +82,7 @@ public class BotStatsController : MonoBehaviour
             {
                 return parameters[index].minAttack;
             }
-            float attack = Random.Range(parameters[index].minAttack, parameters[index].maxAttack);
-
-            return attack;
+            return Random.Range(parameters[index].minAttack, parameters[index].maxAttack);
         }
 
         return 0f;
@@ -121,9 +117,7 @@ public class BotStatsController : MonoBehaviour
             {
                 return parameters[index].minSpeed;
             }
-            float speed = Random.Range(parameters[index].minSpeed, parameters[index].maxSpeed);
-
-            return speed;
+            return Random.Range(parameters[index].minSpeed, parameters[index].maxSpeed);
         }
 
         return 0f;
@@ -158,9 +152,7 @@ public class BotStatsController : MonoBehaviour
             {
                 return parameters[index].minAttackSpeed;
             }
-            float attSpeed = Random.Range(parameters[index].minAttackSpeed, parameters[index].maxAttackSpeed);
-
-            return attSpeed;
+            return Random.Range(parameters[index].minAttackSpeed, parameters[index].maxAttackSpeed);
         }
 
         return 0f;
