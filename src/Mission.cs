@@ -68,13 +68,13 @@ public class Mission : MonoBehaviour {
 	/// 10 gives 3. availableTasks needs a non-None entry or the loop never ends.
 	/// </summary>
 	void Generate () {
-		int difficult = PlayerPrefs.GetInt("difficulty", 1);
+		int difficulty = PlayerPrefs.GetInt("difficulty", 1);
 		TaskType last = TaskType.None;
 		TaskType task = TaskType.None;
 		while (task == TaskType.None || task == last) {
 			task = MissionManager.Instance.availableTasks.RandomItem();
 		}
-		tasks.Add(new Task(task, (int)Mathf.Sqrt(difficult)));
+		tasks.Add(new Task(task, (int)Mathf.Sqrt(difficulty)));
 		last = task;
 	}
 
